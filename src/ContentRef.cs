@@ -29,8 +29,8 @@ namespace RG.ContentSystem.Core
 
         public bool Equals(ContentRef<T> other)
         {
-            // A null id and an empty id are both IsEmpty yet compare unequal.
-            return this.id == other.id;
+            // A null id and an empty id are both IsEmpty and compare equal.
+            return this.IsEmpty ? other.IsEmpty : this.id == other.id;
         }
 
         public override bool Equals(object obj)
@@ -45,8 +45,8 @@ namespace RG.ContentSystem.Core
 
         public override int GetHashCode()
         {
-            // A default ref has a null id; returning 0 keeps hashing from throwing.
-            if (this.id == null)
+            // Every empty ref, the default one among them, hashes alike.
+            if (this.IsEmpty)
             {
                 return 0;
             }

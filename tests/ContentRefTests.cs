@@ -1,5 +1,7 @@
 namespace RG.ContentSystem.Core.Tests
 {
+    using System.Collections.Generic;
+
     using Xunit;
 
     public class ContentRefTests
@@ -13,6 +15,17 @@ namespace RG.ContentSystem.Core.Tests
             Assert.False(sword.IsEmpty);
             Assert.True(new ContentRef<Item>(null).IsEmpty);
             Assert.True(((ContentRef<Item>)"").IsEmpty);
+        }
+
+        [Fact]
+        public void ComparesRefsAsKeys()
+        {
+            var set = new HashSet<ContentRef<Item>> { default, "sword" };
+            Assert.True(default(ContentRef<Item>) == "");
+            Assert.Contains((ContentRef<Item>)"", set);
+            Assert.DoesNotContain((ContentRef<Item>)"Sword", set);
+            Assert.True(new ContentRef<Item>("sword") != "shield");
+            Assert.True(new ContentRef<Item>("sword").Equals((object)new ContentRef<Item>("sword")));
         }
 
         [Fact]
