@@ -1,6 +1,7 @@
 namespace RG.ContentSystem.Core.Tests
 {
     using System.Collections.Generic;
+    using System.Reflection;
 
     using Xunit;
 
@@ -32,6 +33,14 @@ namespace RG.ContentSystem.Core.Tests
         public void ShowsRefAsText()
         {
             Assert.Equal("[Item] 'sword'", new ContentRef<Item>("sword").ToString());
+        }
+
+        [Fact]
+        public void KeepsIdInSavedData()
+        {
+            var id = typeof(ContentRef<Item>).GetField("id", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.True(typeof(ContentRef<Item>).IsSerializable);
+            Assert.True(id.IsDefined(typeof(UnityEngine.SerializeField)));
         }
 
         private class Item : ContentEntry
